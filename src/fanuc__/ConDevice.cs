@@ -40,7 +40,7 @@ namespace fanuc采集
             // Success is judged on the second read alone. Failure returns "E", while GetSpload and
             // GetFeedSpeed return "0" instead.
             if ((short)Focas1.focas_ret.EW_OK == ret)
-                    strFeed = odbspeed.actf.ToString();
+                    strFeed = odbspeed.acts.data.ToString();
             else
             {
                 return "E";
@@ -121,14 +121,14 @@ namespace fanuc采集
 
             Focas1.ODBSPEED odbspeed = new Focas1.ODBSPEED();
             ret = Focas1.cnc_rdspmeter((ushort)SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
-            spspeeds = odbspeed.actf;
+            spspeeds = odbspeed.acts.data;
 
-            Focas1.ODBSPCM cmd_spd = new Focas1.ODBSPCM();//ByVal アドレス
+            Focas1.ODBSPEED cmd_spd = new Focas1.ODBSPEED();//ByVal アドレス
             Focas1.ODBSPN data_spd = new Focas1.ODBSPN();
 
             ret = Focas1.cnc_rdspeed((ushort)SettingsManager.Session.Handle, 0, cmd_spd);//ByVal アドレス
             ret = Focas1.cnc_rdspload((ushort)SettingsManager.Session.Handle, 1, data_spd);//ByVal アドレス
-            spspee = data_spd.data[1];
+            spspee = data_spd.data[0];
 
             // Only the result of the last call decides between a ratio and "E".
             if ((short)Focas1.focas_ret.EW_OK == ret)
@@ -159,7 +159,7 @@ namespace fanuc采集
             ret = Focas1.cnc_rdspmeter((ushort)SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
-                strFeedrate = odbspeed.ovrd.ToString();
+                strFeedrate = odbspeed.actf.data.ToString();
             else
                 return "E";
 
@@ -192,12 +192,12 @@ namespace fanuc采集
             {
 
                 // Scales the raw integer by its decimal count: data 12345 with dec 3 gives 12.345.
-                xd = (odbpos.p1.ret_data[0].data * Math.Pow(10, -odbpos.p1.ret_data[0].dec)).ToString();
-                jd = (odbpos.p1.ret_data[1].data * Math.Pow(10, -odbpos.p1.ret_data[1].dec)).ToString();
-                jx = (odbpos.p1.ret_data[2].data * Math.Pow(10, -odbpos.p1.ret_data[2].dec)).ToString();
-                sy = (odbpos.p1.ret_data[3].data * Math.Pow(10, -odbpos.p1.ret_data[3].dec)).ToString();
-                // Returns the four axis values joined by single spaces, in the same order as the
-                // out parameters.
+                xd = (odbpos.PositionSet1.rel.data * Math.Pow(10, -odbpos.PositionSet1.rel.dec)).ToString();
+                jd = (odbpos.PositionSet1.abs.data * Math.Pow(10, -odbpos.PositionSet1.abs.dec)).ToString();
+                jx = (odbpos.PositionSet1.mach.data * Math.Pow(10, -odbpos.PositionSet1.mach.dec)).ToString();
+                sy = (odbpos.PositionSet1.dist.data * Math.Pow(10, -odbpos.PositionSet1.dist.dec)).ToString();
+                // Returns the first axis's four positions joined by single spaces, in the same
+                // order as the out parameters.
                 return xd + " " + jd + " " + jx + " " + sy;
             }
             else
@@ -220,7 +220,7 @@ namespace fanuc采集
 
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
-                return odbspeed._speed.data.ToString();
+                return odbspeed.actf.data.ToString();
             else
             {
                 return "0";
