@@ -73,7 +73,7 @@ namespace fanuc采集.Tests
 
         public void Dispose()
         {
-            SettingsManager.Session.Disconnect();
+            SettingsManager.Session?.Disconnect();
             Directory.Delete(Dir, true);
         }
     }

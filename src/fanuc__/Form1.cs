@@ -29,7 +29,18 @@ namespace fanuc采集
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
+            CIF = new ConDevice();
+        }
 
+        /// <summary>
+        /// False, after saying so, while 连接 has not connected.
+        /// </summary>
+        private bool Connected()
+        {
+            if (SettingsManager.Session != null)
+                return true;
+            MessageBox.Show("请先连接");
+            return false;
         }
         /// <summary>
         /// Wired to the 连接 button in the 配置 group, which sits beside the IP, port and timeout
@@ -37,7 +48,21 @@ namespace fanuc采集
         /// </summary>
         private void btnConc_Click(object sender, EventArgs e)
         {
-
+            ushort port;
+            int timeout;
+            if (!ushort.TryParse(txtPort.Text, out port) || !int.TryParse(txtTimeOut.Text, out timeout))
+            {
+                MessageBox.Show("端口和超时必须是数字");
+                return;
+            }
+            CncSession session = new CncSession(txtIp.Text, port, timeout);
+            if (session.Connect())
+            {
+                SettingsManager.Session = session;
+                MessageBox.Show("连接成功");
+            }
+            else
+                MessageBox.Show("连接失败");
         }
 
 
@@ -54,6 +79,29 @@ namespace fanuc采集
         /// </summary>
         private void button2_Click(object sender, EventArgs e) // 读取按钮
         {
+            if (!Connected())
+                return;
+            string xd, jd, jx, sy, mode, run;
+            CIF.GetPostion(out xd, out jd, out jx, out sy);
+            相对位置.Text = xd;
+            绝对位置.Text = jd;
+            机器位置.Text = jx;
+            剩余要走的量.Text = sy;
+            主轴转速.Text = CIF.ReadSpindleSpeed();
+            主轴倍率.Text = CIF.GetSploadRatio();
+            进给倍率.Text = CIF.GetFeedrate();
+            进给速度.Text = CIF.GetFeedSpeed();
+            主轴负载.Text = CIF.GetSpload();
+            上电时间.Text = CIF.GetSdTime();
+            运行时间.Text = CIF.GetRunningTime();
+            切削时间.Text = CIF.GetQXTime();
+            当前程序加工时间.Text = CIF.GetCycleTime();
+            单次加工数.Text = CIF.GetNumber();
+            累计加工数.Text = CIF.GetTotalNumber();
+            急停状态.Text = CIF.GetEmergencyStopStatus();
+            CIF.GetStateInfo(out mode, out run);
+            工作模式.Text = mode;
+            加工状态.Text = run;
         }
 
         private void btnSearch_Click(object sender, EventArgs e) // 搜索按钮
@@ -90,7 +138,23 @@ namespace fanuc采集
         /// </summary>
         private void button1_Click_1(object sender, EventArgs e)
         {
-
+            if (!Connected())
+                return;
+            string ok, count, unused, used, dpsl, dph, dpzh, smjs;
+            当前加工程序号.Text = CIF.FGetCurrentPrg();
+            当前加工程序代码.Text = CIF.GetProgramCodes(out ok);
+            CIF.GetRegPrg(out count, out unused, out used);
+            注册程序数量.Text = count;
+            未使用的内存.Text = unused;
+            已经使用内存.Text = used;
+            可用程序数量.Text = CIF.GetCanUsePrg();
+            刀补值.Text = CIF.Get_tool_offset();
+            CIF.Get_tool_life(out dpsl, out dph, out dpzh, out smjs);
+            刀片组数量.Text = dpsl;
+            刀片号.Text = dph;
+            刀组号.Text = dpzh;
+            寿命计时.Text = smjs;
+            当前报警信息.Text = CIF.ReadBlockText();
         }
 
         /// <summary>
