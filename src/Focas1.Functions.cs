@@ -236,4 +236,25 @@ public partial class Focas1
 
     [DllImport("FWLIB32.dll")]
     public static extern short cnc_rdalmmsg2(ushort FlibHndl, short type, out short num, out short num_read, IntPtr almmsg);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_dwnstart3(ushort FlibHndl, short type);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_download3(ushort FlibHndl, ref int length, string data);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_dwnend3(ushort FlibHndl);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_search(ushort FlibHndl, short prog_no);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_delall(ushort FlibHndl);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_delete(ushort FlibHndl, short prog_no);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_start(ushort FlibHndl);
 }

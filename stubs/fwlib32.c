@@ -21,6 +21,7 @@
 #define EW_NUMBER 3
 #define EW_ATTRIB 4
 #define EW_DATA 5
+#define EW_FUNC 1
 
 #define MAX_HANDLES 64
 #define MAX_PROGNAME 32
@@ -57,6 +58,9 @@ typedef struct { int alm_no; char alm_msg[64]; } ODBALMMSG2;
 #pragma pack(pop)
 
 static int open_handles[MAX_HANDLES];
+/* The program text a download has sent so far, a buffer a handle; NULL while none is started. */
+static char *downloads[MAX_HANDLES];
+static size_t download_len[MAX_HANDLES];
 
 static const char *cnc_dir(void)
 {
@@ -123,6 +127,35 @@ static int get_decimal(const char *key, int *data, short *dec)
     return 1;
 }
 
+/* Writes key=value into cnc.txt, replacing the key's line or adding one. */
+static void set_key(const char *key, const char *value)
+{
+    char path[PATH_LEN], tmp[PATH_LEN + 4], line[512];
+    size_t klen = strlen(key);
+    int done = 0;
+    FILE *in, *out;
+    cnc_path(path, "cnc.txt");
+    snprintf(tmp, sizeof tmp, "%s.new", path);
+    if (!(in = fopen(path, "r")) || !(out = fopen(tmp, "w"))) {
+        if (in)
+            fclose(in);
+        return;
+    }
+    while (fgets(line, sizeof line, in)) {
+        if (line[0] != '#' && strncmp(line, key, klen) == 0 && line[klen] == '=') {
+            fprintf(out, "%s=%s\n", key, value);
+            done = 1;
+        } else {
+            fputs(line, out);
+        }
+    }
+    if (!done)
+        fprintf(out, "%s=%s\n", key, value);
+    fclose(in);
+    fclose(out);
+    rename(tmp, path);
+}
+
 static int check_handle(unsigned short h)
 {
     return h > 0 && h < MAX_HANDLES && open_handles[h];
@@ -179,18 +212,25 @@ static void walk_memory(WALK *w)
     walk_programs(mem, w);
 }
 
+/* The path of program prog_no in memory; 0 when it is not there. */
+static int find_program(short prog_no, char *path)
+{
+    WALK w = {0};
+    w.wanted = prog_no;
+    walk_memory(&w);
+    snprintf(path, PATH_LEN, "%s", w.found);
+    return w.found[0] != 0;
+}
+
 /* Reads line number `block` (from 1) of the main program into line; 0 when there is none. */
 static int current_block(char *line, size_t n, int *seq_num)
 {
-    WALK w = {0};
     FILE *f;
     long block = get_long_or("block", 1), i;
     int found = 0;
-    char text[512];
-    w.wanted = (int)get_long_or("main_prog", -1);
-    walk_memory(&w);
+    char text[512], path[PATH_LEN];
     *seq_num = 0;
-    if (!w.found[0] || !(f = fopen(w.found, "r")))
+    if (!find_program((short)get_long_or("main_prog", -1), path) || !(f = fopen(path, "r")))
         return 0;
     for (i = 1; i <= block && fgets(text, sizeof text, f); i++) {
         char *nword = strchr(text, 'N');
@@ -498,5 +538,107 @@ short cnc_rdalmmsg2(unsigned short FlibHndl, short type, short *num, short *num_
     }
     *num = (short)total;
     *num_read = (short)i;
+    return EW_OK;
+}
+
+short cnc_dwnstart3(unsigned short FlibHndl, short type)
+{
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    if (type != 0)
+        return EW_ATTRIB;
+    free(downloads[FlibHndl]);
+    downloads[FlibHndl] = calloc(1, 1);
+    download_len[FlibHndl] = 0;
+    return EW_OK;
+}
+
+short cnc_download3(unsigned short FlibHndl, int *length, const char *data)
+{
+    char *grown;
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    if (!downloads[FlibHndl])
+        return EW_FUNC;
+    if (!(grown = realloc(downloads[FlibHndl], download_len[FlibHndl] + *length + 1)))
+        return EW_LENGTH;
+    memcpy(grown + download_len[FlibHndl], data, *length);
+    download_len[FlibHndl] += *length;
+    grown[download_len[FlibHndl]] = 0;
+    downloads[FlibHndl] = grown;
+    return EW_OK;
+}
+
+/* Stores the program sent as USER/PATH1/O<number>; EW_DATA when it has no O-number or exists. */
+short cnc_dwnend3(unsigned short FlibHndl)
+{
+    char *text, *o, path[PATH_LEN];
+    FILE *f;
+    short ret = EW_DATA;
+    int number = -1;
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    if (!(text = downloads[FlibHndl]))
+        return EW_FUNC;
+    downloads[FlibHndl] = NULL;
+    o = text + strspn(text, "%\r\n \t");
+    if (o[0] == 'O' && o[1] >= '0' && o[1] <= '9')
+        number = atoi(o + 1);
+    if (number >= 0 && !find_program((short)number, path)) {
+        snprintf(path, sizeof path, "%s/CNC_MEM/USER/PATH1/O%04d", cnc_dir(), number);
+        if ((f = fopen(path, "w"))) {
+            fwrite(text, 1, download_len[FlibHndl], f);
+            fclose(f);
+            ret = EW_OK;
+        }
+    }
+    free(text);
+    return ret;
+}
+
+/* Selects the program as the main program, its first line the current block. */
+short cnc_search(unsigned short FlibHndl, short prog_no)
+{
+    char path[PATH_LEN], number[16];
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    if (!find_program(prog_no, path))
+        return EW_DATA;
+    snprintf(number, sizeof number, "%d", prog_no);
+    set_key("main_prog", number);
+    set_key("block", "1");
+    return EW_OK;
+}
+
+short cnc_delall(unsigned short FlibHndl)
+{
+    WALK w = {0};
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    w.delete_all = 1;
+    walk_memory(&w);
+    return EW_OK;
+}
+
+short cnc_delete(unsigned short FlibHndl, short prog_no)
+{
+    char path[PATH_LEN];
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    if (!find_program(prog_no, path))
+        return EW_DATA;
+    remove(path);
+    return EW_OK;
+}
+
+/* Cycle start of the main program. */
+short cnc_start(unsigned short FlibHndl)
+{
+    char path[PATH_LEN];
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    if (!find_program((short)get_long_or("main_prog", -1), path))
+        return EW_DATA;
+    set_key("run", "3");
     return EW_OK;
 }

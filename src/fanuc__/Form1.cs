@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using static fanuc采集.Form1;
 
@@ -42,6 +43,14 @@ namespace fanuc采集
             MessageBox.Show("请先连接");
             return false;
         }
+
+        /// <summary>
+        /// Says how a CNC action ended, with the code when it failed.
+        /// </summary>
+        private void Say(string action, short ret)
+        {
+            MessageBox.Show(ret == (short)Focas1.focas_ret.EW_OK ? action + "成功" : action + "失败，错误码 " + ret);
+        }
         /// <summary>
         /// Wired to the 连接 button in the 配置 group, which sits beside the IP, port and timeout
         /// boxes.
@@ -71,7 +80,25 @@ namespace fanuc采集
         /// </summary>
         private void button1_Click(object sender, EventArgs e) // 文件上产按钮
         {
-
+            if (!Connected())
+                return;
+            if (!File.Exists(txtProgram.Text))
+            {
+                MessageBox.Show("程序文件不存在");
+                return;
+            }
+            string program = File.ReadAllText(txtProgram.Text);
+            int length = program.Length;
+            ushort h = SettingsManager.Session.Handle;
+            short ret = Focas1.cnc_dwnstart3(h, 0);
+            if (ret == (short)Focas1.focas_ret.EW_OK)
+            {
+                ret = Focas1.cnc_download3(h, ref length, program);
+                short end = Focas1.cnc_dwnend3(h);
+                if (ret == (short)Focas1.focas_ret.EW_OK)
+                    ret = end;
+            }
+            Say("加载", ret);
         }
 
         /// <summary>
@@ -106,7 +133,15 @@ namespace fanuc采集
 
         private void btnSearch_Click(object sender, EventArgs e) // 搜索按钮
         {
-
+            short number;
+            if (!Connected())
+                return;
+            if (!short.TryParse(搜索.Text, out number))
+            {
+                MessageBox.Show("请输入程序号");
+                return;
+            }
+            Say("搜索 O" + number + " ", Focas1.cnc_search(SettingsManager.Session.Handle, number));
         }
 
         /// <summary>
@@ -114,7 +149,8 @@ namespace fanuc采集
         /// </summary>
         private void btnDelall_Click(object sender, EventArgs e)
         {
-
+            if (Connected())
+                Say("清空", Focas1.cnc_delall(SettingsManager.Session.Handle));
         }
 
         /// <summary>
@@ -122,7 +158,8 @@ namespace fanuc采集
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-
+            if (Connected())
+                Say("删除", Focas1.cnc_delete(SettingsManager.Session.Handle, short.Parse(CIF.FGetCurrentPrg())));
         }
 
         /// <summary>
@@ -130,7 +167,8 @@ namespace fanuc采集
         /// </summary>
         private void button11_Click(object sender, EventArgs e)
         {
-
+            if (Connected())
+                Say("执行", Focas1.cnc_start(SettingsManager.Session.Handle));
         }
 
         /// <summary>
