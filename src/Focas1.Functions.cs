@@ -186,6 +186,40 @@ public partial class Focas1
         public string alm_msg = "";
     }
 
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi, Pack = 4)]
+    public class IDBPDFADIR
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 212)]
+        public string path = "";
+        public short req_num = 0;
+        public short size_kind = 0;
+        public short type = 0;
+        public short dummy = 0;
+    }
+
+    /// <summary>One entry of a program folder: data_kind 0 is a folder, 1 a file.</summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi, Pack = 4)]
+    public class ODBPDFADIR
+    {
+        public short data_kind = 0;
+        public short year = 0;
+        public short mon = 0;
+        public short day = 0;
+        public short hour = 0;
+        public short min = 0;
+        public short sec = 0;
+        public short dummy = 0;
+        public int dummy2 = 0;
+        public int size = 0;
+        public int attr = 0;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 36)]
+        public string d_f = "";
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 52)]
+        public string comment = "";
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 12)]
+        public string o_time = "";
+    }
+
     [DllImport("FWLIB32.dll")]
     public static extern short cnc_allclibhndl3(string ip, ushort port, int timeout, out ushort FlibHndl);
 
@@ -257,4 +291,7 @@ public partial class Focas1
 
     [DllImport("FWLIB32.dll")]
     public static extern short cnc_start(ushort FlibHndl);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_rdpdf_alldir(ushort FlibHndl, ref short num, [In, MarshalAs(UnmanagedType.LPStruct)] IDBPDFADIR alldir_in, [Out, MarshalAs(UnmanagedType.LPStruct)] ODBPDFADIR alldir_out);
 }

@@ -13,6 +13,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <sys/stat.h>
+#include <time.h>
 
 #define EW_SOCKET (-16)
 #define EW_HANDLE (-8)
@@ -55,6 +56,12 @@ typedef struct { DY_BLK_HEAD head; short buff_num; DY_BLK_ITEM data[BLK_ITEMS]; 
 typedef struct { struct { double data; } offset_r, offset_t; } ODBOFS;
 typedef struct { int life_cnt, count_l; } ODBTLIFE4;
 typedef struct { int alm_no; char alm_msg[64]; } ODBALMMSG2;
+typedef struct { char path[212]; short req_num, size_kind, type, dummy; } IDBPDFADIR;
+typedef struct {
+    short data_kind, year, mon, day, hour, min, sec, dummy;
+    int dummy2, size, attr;
+    char d_f[36], comment[52], o_time[12];
+} ODBPDFADIR;
 #pragma pack(pop)
 
 static int open_handles[MAX_HANDLES];
@@ -640,5 +647,54 @@ short cnc_start(unsigned short FlibHndl)
     if (!find_program((short)get_long_or("main_prog", -1), path))
         return EW_DATA;
     set_key("run", "3");
+    return EW_OK;
+}
+
+static int by_name(const void *a, const void *b)
+{
+    return strcmp(*(char *const *)a, *(char *const *)b);
+}
+
+/* Entries req_num on of a folder such as //CNC_MEM/USER/PATH1/, in name order; *num in, how many
+ * to read, out, how many were. */
+short cnc_rdpdf_alldir(unsigned short FlibHndl, short *num, IDBPDFADIR *alldir_in, ODBPDFADIR *alldir_out)
+{
+    char dir[PATH_LEN], path[PATH_LEN], *names[1024];
+    struct dirent *e;
+    struct stat st;
+    struct tm *t;
+    int count = 0, i, read = 0;
+    DIR *d;
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    if (strncmp(alldir_in->path, "//CNC_MEM/", 10) != 0)
+        return EW_DATA;
+    cnc_path(dir, alldir_in->path + 2);
+    if (!(d = opendir(dir)))
+        return EW_DATA;
+    while ((e = readdir(d)) && count < 1024)
+        if (e->d_name[0] != '.')
+            names[count++] = strdup(e->d_name);
+    closedir(d);
+    qsort(names, count, sizeof names[0], by_name);
+    for (i = alldir_in->req_num; i >= 0 && i < count && read < *num; i++, read++) {
+        ODBPDFADIR *out = &alldir_out[read];
+        snprintf(path, sizeof path, "%s/%s", dir, names[i]);
+        stat(path, &st);
+        t = localtime(&st.st_mtime);
+        memset(out, 0, sizeof *out);
+        out->data_kind = S_ISDIR(st.st_mode) ? 0 : 1;
+        out->year = (short)(t->tm_year + 1900);
+        out->mon = (short)(t->tm_mon + 1);
+        out->day = (short)t->tm_mday;
+        out->hour = (short)t->tm_hour;
+        out->min = (short)t->tm_min;
+        out->sec = (short)t->tm_sec;
+        out->size = (int)st.st_size;
+        snprintf(out->d_f, sizeof out->d_f, "%s", names[i]);
+    }
+    for (i = 0; i < count; i++)
+        free(names[i]);
+    *num = (short)read;
     return EW_OK;
 }

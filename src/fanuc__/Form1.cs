@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using static fanuc采集.Form1;
 
@@ -15,6 +16,8 @@ namespace fanuc采集
     public class Form1 : Form
     {
         private ConDevice CIF;
+        // The CNC's program folder.
+        private const string ProgramFolder = "//CNC_MEM/USER/PATH1/";
         private System.ComponentModel.IContainer components;
         public Form1()
         {
@@ -218,11 +221,12 @@ namespace fanuc采集
 
 
         /// <summary>
-        /// Callers get null back and must check for it before using the result.
+        /// The value of ob's field named data; null when ob has no such field.
         /// </summary>
         public object getfield(object ob, string data)
         {
-            return null;
+            FieldInfo field = ob.GetType().GetField(data);
+            return field == null ? null : field.GetValue(ob);
         }
 
         /// <summary>
@@ -230,39 +234,106 @@ namespace fanuc采集
         /// </summary>
         private void button5_Click(object sender, EventArgs e)
         {
-
+            if (!Connected())
+                return;
+            string folder = treeView1.SelectedNode == null ? ProgramFolder : treeView1.SelectedNode.Name;
+            List<string> names = GetAllProgrammName_30i_new(folder, SettingsManager.Session.Handle);
+            listBox2.Items.Clear();
+            if (names.Count == 0)
+                listBox2.Items.Add("无快速访问程序");
+            foreach (string name in names)
+                listBox2.Items.Add(name);
+            listBox2.BringToFront();
         }
 
         /// <summary>
-        /// Callers get null back rather than an empty list.
+        /// The names of the programs in the CNC folder path; empty when it cannot be read.
         /// </summary>
         public List<string> GetAllProgrammName_30i_new(string path, ushort FlibHndl)
         {
-            return null;
-        }
-
-        private void get_all_folder_nodes2(string CNCPath, ushort FlibHndl) // 遍历所有文件夹并创建树节点
-        {
-
+            List<Focas1.ODBPDFADIR> entries;
+            List<string> names = new List<string>();
+            read_folder(path, FlibHndl, out entries);
+            foreach (Focas1.ODBPDFADIR entry in entries)
+                if (entry.data_kind == 1)
+                    names.Add(entry.d_f);
+            return names;
         }
 
         /// <summary>
-        /// Returns true with an empty list, so callers cannot tell an empty folder from a folder
-        /// that was never read.
+        /// Fills treeView1 with CNCPath and every folder under it, each node named by its CNC path.
+        /// </summary>
+        private void get_all_folder_nodes2(string CNCPath, ushort FlibHndl) // 遍历所有文件夹并创建树节点
+        {
+            List<string> url;
+            Stack<TreeNode> pending = new Stack<TreeNode>();
+            treeView1.Nodes.Clear();
+            pending.Push(treeView1.Nodes.Add(CNCPath, CNCPath));
+            while (pending.Count > 0)
+            {
+                TreeNode node = pending.Pop();
+                if (get_all_folder_nodes(node.Name, FlibHndl, out url))
+                    foreach (string folder in url)
+                        pending.Push(node.Nodes.Add(folder, folder.Substring(node.Name.Length).TrimEnd('/')));
+            }
+            treeView1.ExpandAll();
+        }
+
+        /// <summary>
+        /// The CNC paths of the folders directly in CNCPath; false when it cannot be read.
         /// </summary>
         private bool get_all_folder_nodes(string CNCPath, ushort FlibHndl, out List<string> url)
         {
-            // C# requires an out parameter to be assigned on every return path, and this gives
-            // callers a non-null list.
+            List<Focas1.ODBPDFADIR> entries;
             url = new List<string>();
+            if (!read_folder(CNCPath, FlibHndl, out entries))
+                return false;
+            foreach (Focas1.ODBPDFADIR entry in entries)
+                if (entry.data_kind == 0)
+                    url.Add(CNCPath + entry.d_f + "/");
             return true;
         }
+
         /// <summary>
-        /// Callers get null back rather than an empty list.
+        /// Every entry of the CNC folder CNCPath, read one at a time; false when a read fails.
+        /// </summary>
+        private bool read_folder(string CNCPath, ushort FlibHndl, out List<Focas1.ODBPDFADIR> entries)
+        {
+            Focas1.IDBPDFADIR dir = new Focas1.IDBPDFADIR();
+            entries = new List<Focas1.ODBPDFADIR>();
+            dir.path = CNCPath;
+            dir.type = 1;
+            for (short i = 0; ; i++)
+            {
+                short num = 1;
+                Focas1.ODBPDFADIR entry = new Focas1.ODBPDFADIR();
+                dir.req_num = i;
+                if (Focas1.cnc_rdpdf_alldir(FlibHndl, ref num, dir, entry) != (short)Focas1.focas_ret.EW_OK)
+                    return false;
+                if (num == 0)
+                    return true;
+                entries.Add(entry);
+            }
+        }
+
+        /// <summary>
+        /// The programs in the CNC folder path with their modified dates; empty when it cannot be
+        /// read.
         /// </summary>
         public List<ProInfo> GetAllProgrammFileName_30i_new(string path, ushort FlibHndl)
         {
-            return null;
+            List<Focas1.ODBPDFADIR> entries;
+            List<ProInfo> programs = new List<ProInfo>();
+            read_folder(path, FlibHndl, out entries);
+            foreach (Focas1.ODBPDFADIR entry in entries)
+                if (entry.data_kind == 1)
+                    programs.Add(new ProInfo
+                    {
+                        proname = entry.d_f,
+                        date = new DateTime(entry.year, entry.mon, entry.day, entry.hour, entry.min, 0).ToString("yyyy-MM-dd HH:mm"),
+                        path = path + entry.d_f
+                    });
+            return programs;
         }
 
         /// <summary>
@@ -270,9 +341,12 @@ namespace fanuc采集
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
-
-
-
+            if (!Connected())
+                return;
+            listView2.Items.Clear();
+            foreach (ProInfo program in GetAllProgrammFileName_30i_new(ProgramFolder, SettingsManager.Session.Handle))
+                listView2.Items.Add(new ListViewItem(new[] { program.proname, "", program.date }));
+            listView2.BringToFront();
         }
 
         /// <summary>
@@ -280,7 +354,10 @@ namespace fanuc采集
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
-
+            if (!Connected())
+                return;
+            get_all_folder_nodes2("//CNC_MEM/", SettingsManager.Session.Handle);
+            treeView1.BringToFront();
         }
         /// <summary>
         /// Plain field holder with no constructor, so any field may be null. The date is kept as
