@@ -220,6 +220,23 @@ public partial class Focas1
         public string o_time = "";
     }
 
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public class MODAL_AUX_DATA
+    {
+        public int aux_data = 0;
+        public byte flag1 = 0;
+        public byte flag2 = 0;
+    }
+
+    /// <summary>A modal code other than G (cnc_modal types 100 and up): the aux view of ODBMDL.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public class ODBMDL
+    {
+        public short datano = 0;
+        public short type = 0;
+        public MODAL_AUX_DATA aux = new MODAL_AUX_DATA();
+    }
+
     [DllImport("FWLIB32.dll")]
     public static extern short cnc_allclibhndl3(string ip, ushort port, int timeout, out ushort FlibHndl);
 
@@ -294,4 +311,7 @@ public partial class Focas1
 
     [DllImport("FWLIB32.dll")]
     public static extern short cnc_rdpdf_alldir(ushort FlibHndl, ref short num, [In, MarshalAs(UnmanagedType.LPStruct)] IDBPDFADIR alldir_in, [Out, MarshalAs(UnmanagedType.LPStruct)] ODBPDFADIR alldir_out);
+
+    [DllImport("FWLIB32.dll")]
+    public static extern short cnc_modal(ushort FlibHndl, short type, short block, [Out, MarshalAs(UnmanagedType.LPStruct)] ODBMDL modal);
 }

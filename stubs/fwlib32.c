@@ -56,6 +56,7 @@ typedef struct { DY_BLK_HEAD head; short buff_num; DY_BLK_ITEM data[BLK_ITEMS]; 
 typedef struct { struct { double data; } offset_r, offset_t; } ODBOFS;
 typedef struct { int life_cnt, count_l; } ODBTLIFE4;
 typedef struct { int alm_no; char alm_msg[64]; } ODBALMMSG2;
+typedef struct { short datano, type; struct { int aux_data; char flag1, flag2; } aux; } ODBMDL;
 typedef struct { char path[212]; short req_num, size_kind, type, dummy; } IDBPDFADIR;
 typedef struct {
     short data_kind, year, mon, day, hour, min, sec, dummy;
@@ -696,5 +697,20 @@ short cnc_rdpdf_alldir(unsigned short FlibHndl, short *num, IDBPDFADIR *alldir_i
     for (i = 0; i < count; i++)
         free(names[i]);
     *num = (short)read;
+    return EW_OK;
+}
+
+/* The modal T code (type 108) of the current block: the tool in use. */
+short cnc_modal(unsigned short FlibHndl, short type, short block, ODBMDL *modal)
+{
+    long tool;
+    (void)block;
+    if (!check_handle(FlibHndl))
+        return EW_HANDLE;
+    if (type != 108 || !get_long("tool", &tool))
+        return EW_ATTRIB;
+    memset(modal, 0, sizeof *modal);
+    modal->datano = type;
+    modal->aux.aux_data = (int)tool;
     return EW_OK;
 }

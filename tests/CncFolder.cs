@@ -23,7 +23,8 @@ namespace fanuc采集.Tests
             ["rel.1"] = "0.125", ["dist.1"] = "3", ["timer.4"] = "180500", ["timer.5"] = "3600000",
             ["timer.6"] = "60001", ["timer.7"] = "7200250", ["param.6711"] = "1", ["pmc.2.18"] = "0",
             ["pmc.2.19"] = "0", ["pmc.2.20"] = "192", ["pmc.2.21"] = "63", ["memory_size"] = "10000",
-            ["offset_r.1"] = "0.4", ["offset_t.1"] = "120.5", ["tool_life"] = "500", ["tool_count"] = "42",
+            ["offset_r.1"] = "0.4", ["offset_t.1"] = "120.5", ["tool"] = "5", ["tool_life"] = "500",
+            ["tool_count"] = "42",
             ["alarm.1"] = "1001 SPINDLE OVERHEAT", ["alarm.2"] = "2002 AIR PRESSURE LOW",
         };
 

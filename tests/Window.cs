@@ -32,6 +32,7 @@ namespace fanuc采集.Tests
 
         public void Click(string button)
         {
+            Button clicked = Find<Button>(button);
             var timer = new Timer { Interval = 20 };
             timer.Tick += (s, e) =>
             {
@@ -42,9 +43,14 @@ namespace fanuc采集.Tests
                 }
             };
             timer.Start();
-            Find<Button>(button).PerformClick();
-            timer.Stop();
-            timer.Dispose();
+            try
+            {
+                clicked.PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
         }
 
         public void Connect(int port = CncFolder.Port)

@@ -412,8 +412,14 @@ namespace fanuc采集
         }
         public string FGetToolNum()
         {
-            //刀具数
-            return "0";
+            //当前刀号
+            Focas1.ODBMDL modal = new Focas1.ODBMDL();
+            int ret = Focas1.cnc_modal((ushort)SettingsManager.Session.Handle, 108, 0, modal);
+
+            if ((short)Focas1.focas_ret.EW_OK == ret)
+                return modal.aux.aux_data.ToString();
+            else
+                return "E";
         }
 
         public string FGetPrgSeq()

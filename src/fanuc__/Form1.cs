@@ -199,24 +199,29 @@ namespace fanuc采集
         }
 
         /// <summary>
-        /// Callers get null back and must check for it before using the result.
+        /// The byte at PMC address type a, number b, as text; null when the read fails.
         /// </summary>
         public string getpmcadd(Int16 a, UInt16 b)
         {
-            return null;
+            Focas1.IODBPMC0 pmc = new Focas1.IODBPMC0();
+            if (Focas1.pmc_rdpmcrng(SettingsManager.Session.Handle, a, 0, b, b, 9, pmc) != (short)Focas1.focas_ret.EW_OK)
+                return null;
+            return pmc.u.cdata[0].ToString();
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-
-
-
+            if (Connected())
+                当前执行刀号.Text = CIF.FGetToolNum();
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-
-
+            string ok;
+            if (!Connected())
+                return;
+            当前执行行号.Text = CIF.FGetPrgSeq();
+            当前执行代码.Text = CIF.GetProgramCodes(out ok);
         }
 
 
@@ -522,6 +527,7 @@ namespace fanuc采集
             this.label52 = new System.Windows.Forms.Label();
             this.textBox4 = new System.Windows.Forms.TextBox();
             this.label53 = new System.Windows.Forms.Label();
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
             this.groupBox3.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -529,6 +535,7 @@ namespace fanuc采集
             this.groupBox5.SuspendLayout();
             this.groupBox6.SuspendLayout();
             this.groupBox7.SuspendLayout();
+            this.groupBox8.SuspendLayout();
             this.SuspendLayout();
             // 
             // 累计加工数
@@ -1458,6 +1465,23 @@ namespace fanuc采集
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "高级功能";
             // 
+            // groupBox8
+            // 
+            this.groupBox8.Controls.Add(this.button4);
+            this.groupBox8.Controls.Add(this.button3);
+            this.groupBox8.Controls.Add(this.当前执行行号);
+            this.groupBox8.Controls.Add(this.label49);
+            this.groupBox8.Controls.Add(this.当前执行代码);
+            this.groupBox8.Controls.Add(this.label48);
+            this.groupBox8.Controls.Add(this.当前执行刀号);
+            this.groupBox8.Controls.Add(this.label50);
+            this.groupBox8.Location = new System.Drawing.Point(8, 519);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.Size = new System.Drawing.Size(944, 518);
+            this.groupBox8.TabIndex = 32;
+            this.groupBox8.TabStop = false;
+            this.groupBox8.Text = "执行信息";
+            // 
             // button5
             // 
             this.button5.Location = new System.Drawing.Point(1050, 61);
@@ -1735,6 +1759,7 @@ namespace fanuc采集
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox7);
+            this.Controls.Add(this.groupBox8);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Form1";
             this.Text = "测试";
@@ -1753,6 +1778,8 @@ namespace fanuc采集
             this.groupBox6.PerformLayout();
             this.groupBox7.ResumeLayout(false);
             this.groupBox7.PerformLayout();
+            this.groupBox8.ResumeLayout(false);
+            this.groupBox8.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -1860,6 +1887,7 @@ namespace fanuc采集
         private System.Windows.Forms.Label label28;
         private System.Windows.Forms.TextBox textBox12;
         private System.Windows.Forms.GroupBox groupBox7;
+        private System.Windows.Forms.GroupBox groupBox8;
         private System.Windows.Forms.Button button5;
         private System.Windows.Forms.ListBox listBox2;
         private System.Windows.Forms.Label label54;
