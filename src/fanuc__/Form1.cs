@@ -290,6 +290,8 @@ namespace fanuc采集
         private bool get_all_folder_nodes(string CNCPath, ushort FlibHndl, out List<string> url)
         {
             List<Focas1.ODBPDFADIR> entries;
+            // C# requires an out parameter to be assigned on every return path, and this gives
+            // callers a non-null list.
             url = new List<string>();
             if (!read_folder(CNCPath, FlibHndl, out entries))
                 return false;
