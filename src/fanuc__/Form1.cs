@@ -1351,7 +1351,7 @@ namespace fanuc采集
             // 
             // 读取
             // 
-            this.读取.Location = new System.Drawing.Point(777, 69);
+            this.读取.Location = new System.Drawing.Point(1190, 69);
             this.读取.Name = "读取";
             this.读取.Size = new System.Drawing.Size(123, 35);
             this.读取.TabIndex = 115;
@@ -1469,14 +1469,14 @@ namespace fanuc采集
             // 
             // groupBox8
             // 
-            this.groupBox8.Controls.Add(this.button4);
-            this.groupBox8.Controls.Add(this.button3);
             this.groupBox8.Controls.Add(this.当前执行行号);
             this.groupBox8.Controls.Add(this.label49);
             this.groupBox8.Controls.Add(this.当前执行代码);
             this.groupBox8.Controls.Add(this.label48);
             this.groupBox8.Controls.Add(this.当前执行刀号);
             this.groupBox8.Controls.Add(this.label50);
+            this.groupBox8.Controls.Add(this.button4);
+            this.groupBox8.Controls.Add(this.button3);
             this.groupBox8.Location = new System.Drawing.Point(8, 519);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Size = new System.Drawing.Size(944, 518);
