@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace fanuc采集.Tests
@@ -48,12 +49,18 @@ namespace fanuc采集.Tests
         [Fact]
         public void Timers()
         {
-            using (new CncFolder())
+            using (var cnc = new CncFolder())
             {
                 Assert.Equal("7200250", device.GetSdTime());
                 Assert.Equal("3600000", device.GetRunningTime());
                 Assert.Equal("60001", device.GetQXTime());
                 Assert.Equal("180500", device.GetCycleTime());
+                foreach (string timer in new[] { "timer.4", "timer.5", "timer.6", "timer.7" })
+                    cnc[timer] = "2400000001";
+                Assert.Equal("2400000001", device.GetSdTime());
+                Assert.Equal("2400000001", device.GetRunningTime());
+                Assert.Equal("2400000001", device.GetQXTime());
+                Assert.Equal("2400000001", device.GetCycleTime());
             }
         }
 
@@ -143,11 +150,15 @@ namespace fanuc采集.Tests
         [Fact]
         public void Connection()
         {
-            using (new CncFolder())
+            using (var cnc = new CncFolder())
             {
                 Assert.False(new CncSession("127.0.0.1", CncFolder.Port + 1, 10).Connect());
                 Assert.Equal(0, device.FreeHndl());
                 Assert.Equal("1200", device.ReadSpindleSpeed());
+                cnc["port"] = (CncFolder.Port + 1).ToString();
+                Task<int> free = Task.Run(() => device.FreeHndl());
+                Assert.True(free.Wait(10000));
+                Assert.Equal((int)Focas1.focas_ret.EW_ALARM, free.Result);
             }
         }
 

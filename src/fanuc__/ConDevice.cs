@@ -249,7 +249,7 @@ namespace fanuc采集
                 {
                     // Total time in milliseconds: 3 minutes and 500 ms gives 3*60000 + 500 =
                     // 180500.
-                    return (odbTime.msec + odbTime.minute * 60 * 1000).ToString();
+                    return (odbTime.msec + (long)odbTime.minute * 60 * 1000).ToString();
                 }
             }
             else
@@ -277,7 +277,7 @@ namespace fanuc采集
                 }
                 else
                 {
-                    return (odbTime.msec + odbTime.minute * 60 * 1000).ToString();
+                    return (odbTime.msec + (long)odbTime.minute * 60 * 1000).ToString();
                 }
             }
             else
@@ -302,7 +302,7 @@ namespace fanuc采集
                     }
                     else
                     {
-                        return (odbTime.msec + odbTime.minute * 60 * 1000).ToString();
+                        return (odbTime.msec + (long)odbTime.minute * 60 * 1000).ToString();
                     }
                 }
                 else
@@ -328,7 +328,7 @@ namespace fanuc采集
                     }
                     else
                     {
-                        return (odbTime.msec + odbTime.minute * 60 * 1000).ToString();
+                        return (odbTime.msec + (long)odbTime.minute * 60 * 1000).ToString();
                     }
                 }
                 else
@@ -626,12 +626,13 @@ namespace fanuc采集
             int re = 1;
             if (SettingsManager.Session != null)
                 re = (int)Focas1.focas_ret.EW_ALARM;
+            else
+                return re;
 
             // The session is always disconnected first, so every call forces a fresh connection.
             SettingsManager.Session.Disconnect();
-            // Keeps reconnecting until Connect succeeds, so this call blocks for as long as the
-            // controller cannot be reached. It only returns EW_OK.
-            while ((int)Focas1.focas_ret.EW_OK != re)
+            // Reconnects once: returns EW_OK, or EW_ALARM when the controller cannot be reached.
+            if ((int)Focas1.focas_ret.EW_OK != re)
             {
                 re = SettingsManager.Session.Connect() ? (int)Focas1.focas_ret.EW_OK : (int)Focas1.focas_ret.EW_ALARM;
             }
