@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-/// Focas1.cs ファイルの解説
+/// Focas1.ParametersAndMacros.cs ファイルの解説
 /// 
 /// [[全体概要]]
 /// FOCAS Library API用のC#バインディングコードが定義されています。
