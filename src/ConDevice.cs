@@ -35,8 +35,8 @@ namespace fanuc采集
             Focas1.ODBSPEED odbspeed = new Focas1.ODBSPEED();
             // Two meter reads share one ODBSPEED, so the fields come from whichever call wrote
             // them last.
-            ret = Focas1.cnc_rdspmeter((ushort)SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
-            ret = Focas1.cnc_rdspmeter((ushort)SettingsManager.Session.Handle, 1, out s_speed2, odbspeed);
+            ret = Focas1.cnc_rdspmeter(SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
+            ret = Focas1.cnc_rdspmeter(SettingsManager.Session.Handle, 1, out s_speed2, odbspeed);
             // Success is judged on the second read alone. Failure returns "E", while GetSpload and
             // GetFeedSpeed return "0" instead.
             if ((short)Focas1.focas_ret.EW_OK == ret)
@@ -54,9 +54,9 @@ namespace fanuc采集
             //读主轴负载
             Focas1.ODBSPN spnload;
             spnload = new Focas1.ODBSPN();
-            short ret = Focas1.cnc_rdspload((ushort)SettingsManager.Session.Handle, 1, spnload);
+            short ret = Focas1.cnc_rdspload(SettingsManager.Session.Handle, 1, spnload);
             if ((short)Focas1.focas_ret.EW_OK == ret)
-                return Convert.ToDouble(spnload.data[0]).ToString();
+                return spnload.data[0].ToString();
             else
             {
                 return "0";
@@ -70,13 +70,13 @@ namespace fanuc采集
 
             Focas1.ODBA_DATA1 odbData = new Focas1.ODBA_DATA1();
             short re = new short();
-            re = Focas1.cnc_rdparam((ushort)SettingsManager.Session.Handle, 6711, 0, 4, odbData);
+            re = Focas1.cnc_rdparam(SettingsManager.Session.Handle, 6711, 0, 4, odbData);
 
 
             Focas1.IODBPMC0 PmcPara = new Focas1.IODBPMC0();
             // This reads the same PMC range as GetPmcProgramNumber, but here it is taken as four
             // separate bytes rather than as a real value.
-            re = Focas1.pmc_rdpmcrng((ushort)SettingsManager.Session.Handle, 2, 1, 18, 21, 8, PmcPara);
+            re = Focas1.pmc_rdpmcrng(SettingsManager.Session.Handle, 2, 1, 18, 21, 8, PmcPara);
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
                 string jstemp1 = Convert.ToInt32(PmcPara.u.cdata[0]).ToString();
@@ -107,7 +107,7 @@ namespace fanuc采集
             //零件总数
             Focas1.ODBA_DATA1 odbData = new Focas1.ODBA_DATA1();
             short re = new short();
-            re = Focas1.cnc_rdparam((ushort)SettingsManager.Session.Handle, 6711, 0, 4, odbData);
+            re = Focas1.cnc_rdparam(SettingsManager.Session.Handle, 6711, 0, 4, odbData);
             // Returns the parameter value whether or not the read succeeded.
             return odbData.prm_val.ToString();
         }
@@ -120,14 +120,14 @@ namespace fanuc采集
             int rate;
 
             Focas1.ODBSPEED odbspeed = new Focas1.ODBSPEED();
-            ret = Focas1.cnc_rdspmeter((ushort)SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
+            ret = Focas1.cnc_rdspmeter(SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
             spspeeds = odbspeed.acts.data;
 
             Focas1.ODBSPEED cmd_spd = new Focas1.ODBSPEED();//ByVal アドレス
             Focas1.ODBSPN data_spd = new Focas1.ODBSPN();
 
-            ret = Focas1.cnc_rdspeed((ushort)SettingsManager.Session.Handle, 0, cmd_spd);//ByVal アドレス
-            ret = Focas1.cnc_rdspload((ushort)SettingsManager.Session.Handle, 1, data_spd);//ByVal アドレス
+            ret = Focas1.cnc_rdspeed(SettingsManager.Session.Handle, 0, cmd_spd);//ByVal アドレス
+            ret = Focas1.cnc_rdspload(SettingsManager.Session.Handle, 1, data_spd);//ByVal アドレス
             spspee = data_spd.data[0];
 
             // Only the result of the last call decides between a ratio and "E".
@@ -156,7 +156,7 @@ namespace fanuc采集
             string strFeedrate;
 
             Focas1.ODBSPEED odbspeed = new Focas1.ODBSPEED();
-            ret = Focas1.cnc_rdspmeter((ushort)SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
+            ret = Focas1.cnc_rdspmeter(SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
                 strFeedrate = odbspeed.actf.data.ToString();
@@ -173,7 +173,7 @@ namespace fanuc采集
             //急停状态
             Focas1.ODBST definfo = new Focas1.ODBST();
 
-            int ret = Focas1.cnc_statinfo((ushort)SettingsManager.Session.Handle, definfo);
+            int ret = Focas1.cnc_statinfo(SettingsManager.Session.Handle, definfo);
 
             // Returns "0" whenever the status read succeeds, so this reports only whether the
             // controller answered.
@@ -186,7 +186,7 @@ namespace fanuc采集
         {
             //读机床XYZ相对座标功能
             Focas1.ODBPOS odbpos = new Focas1.ODBPOS();
-            Int16 ret = Focas1.cnc_rdposition((ushort)SettingsManager.Session.Handle, -1, -1, odbpos);
+            Int16 ret = Focas1.cnc_rdposition(SettingsManager.Session.Handle, -1, -1, odbpos);
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
@@ -216,7 +216,7 @@ namespace fanuc采集
         {
             //读进给速度
             Focas1.ODBSPEED odbspeed = new Focas1.ODBSPEED();
-            int ret = Focas1.cnc_rdspeed((ushort)SettingsManager.Session.Handle, 0, odbspeed);
+            int ret = Focas1.cnc_rdspeed(SettingsManager.Session.Handle, 0, odbspeed);
 
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
@@ -235,7 +235,7 @@ namespace fanuc采集
             short re = new short();
             // Timer type 7 here. GetRunningTime uses 5, GetQXTime 6 and GetCycleTime 4, and all
             // four share the same conversion.
-            re = Focas1.cnc_rdtimer((ushort)SettingsManager.Session.Handle, 7, odbTime);
+            re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 7, odbTime);
 
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
@@ -265,7 +265,7 @@ namespace fanuc采集
             //运行时间
             Focas1.ODBTIME odbTime = new Focas1.ODBTIME();
             short re = new short();
-            re = Focas1.cnc_rdtimer((ushort)SettingsManager.Session.Handle, 5, odbTime);
+            re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 5, odbTime);
 
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
@@ -290,7 +290,7 @@ namespace fanuc采集
             //切削时间
             Focas1.ODBTIME odbTime = new Focas1.ODBTIME();
             short re = new short();
-            re = Focas1.cnc_rdtimer((ushort)SettingsManager.Session.Handle, 6, odbTime);
+            re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 6, odbTime);
             {
                 if ((short)Focas1.focas_ret.EW_OK == re)
                 {
@@ -316,7 +316,7 @@ namespace fanuc采集
             //循环时间
             Focas1.ODBTIME odbTime = new Focas1.ODBTIME();
             short re = new short();
-            re = Focas1.cnc_rdtimer((ushort)SettingsManager.Session.Handle, 4, odbTime);
+            re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 4, odbTime);
             {
                 if ((short)Focas1.focas_ret.EW_OK == re)
                 {
@@ -343,7 +343,7 @@ namespace fanuc采集
             //(1)读取状态信息
             Focas1.ODBST Odbst = new Focas1.ODBST();
 
-            int Ret = Focas1.cnc_statinfo((ushort)SettingsManager.Session.Handle, Odbst);
+            int Ret = Focas1.cnc_statinfo(SettingsManager.Session.Handle, Odbst);
             if ((short)Focas1.focas_ret.EW_OK == Ret)
             {
                 // The mode number is used as a position in MacModeLists, so the enum order must
@@ -351,7 +351,7 @@ namespace fanuc采集
                 Macmode = Enum.GetName(typeof(MacModeLists), (int)Odbst.mode);
                 // Packs two flags into one digit: alarm counts 2 and run counts 1, so the result
                 // is 0 to 3, and 3 means alarm while running.
-                Runstatus = Convert.ToString((Convert.ToInt32(Odbst.alarm) != 0 ? 1 : 0) * 2 + (Convert.ToInt32(Odbst.run) != 0 ? 1 : 0));
+                Runstatus = Convert.ToString((Odbst.alarm != 0 ? 1 : 0) * 2 + (Odbst.run != 0 ? 1 : 0));
             }
             else
             {
@@ -376,7 +376,7 @@ namespace fanuc采集
             Focas1.ODBDIR dir = new Focas1.ODBDIR();
 
             //内存中节目剩余空间
-            Int16 ret = Focas1.cnc_dirlib((ushort)SettingsManager.Session.Handle, 0, buff);
+            Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 0, buff);
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
@@ -386,7 +386,7 @@ namespace fanuc采集
                     wlen = BitConverter.ToInt32(buff, 0);
                 unreg_prg = wlen.ToString();
                 buff = new byte[Focas1.MAX_PROGNAME * 4];
-                ret = Focas1.cnc_dirlib((ushort)SettingsManager.Session.Handle, 1, buff);
+                ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 1, buff);
                 if (BitConverter.ToInt32(buff, 0) > 2147483647)
                     wlen = BitConverter.ToInt32(buff, 0) + 2147483647;
                 else
@@ -394,7 +394,7 @@ namespace fanuc采集
                 unused_mem = wlen.ToString();
 
                 buff = new byte[Focas1.MAX_PROGNAME * 4];
-                ret = Focas1.cnc_dirlib((ushort)SettingsManager.Session.Handle, 2, buff);
+                ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 2, buff);
                 if (BitConverter.ToInt32(buff, 0) > 2147483647)
                     wlen = BitConverter.ToInt32(buff, 0) + 2147483647;
                 else
@@ -414,7 +414,7 @@ namespace fanuc采集
         {
             //当前刀号
             Focas1.ODBMDL modal = new Focas1.ODBMDL();
-            int ret = Focas1.cnc_modal((ushort)SettingsManager.Session.Handle, 108, 0, modal);
+            int ret = Focas1.cnc_modal(SettingsManager.Session.Handle, 108, 0, modal);
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
                 return modal.aux.aux_data.ToString();
@@ -426,7 +426,7 @@ namespace fanuc采集
         {
             //行号
             Focas1.ODBSEQ odbseq = new Focas1.ODBSEQ();
-            int ret = Focas1.cnc_rdseqnum((ushort)SettingsManager.Session.Handle, odbseq);
+            int ret = Focas1.cnc_rdseqnum(SettingsManager.Session.Handle, odbseq);
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
                 return odbseq.seq_num.ToString();
@@ -439,7 +439,7 @@ namespace fanuc采集
             //当前加工程序
             Focas1.ODBPRO Odbpro = new Focas1.ODBPRO();
 
-            int Ret = Focas1.cnc_rdprgnum((ushort)SettingsManager.Session.Handle, Odbpro);
+            int Ret = Focas1.cnc_rdprgnum(SettingsManager.Session.Handle, Odbpro);
 
             if ((short)Focas1.focas_ret.EW_OK == Ret)
                 return Odbpro.mdata.ToString();
@@ -456,7 +456,7 @@ namespace fanuc采集
             byte[] buff = new byte[Focas1.MAX_PROGNAME * 4];
             // Query 1 is the same one GetRegPrg uses for unused_mem, so this method and
             // GetUnUsedMes return the same value.
-            Int16 ret = Focas1.cnc_dirlib((ushort)SettingsManager.Session.Handle, 1, buff);
+            Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 1, buff);
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
                 if (BitConverter.ToInt32(buff, 0) > 2147483647)
@@ -473,7 +473,7 @@ namespace fanuc采集
             //内存中节目剩余空间
             int wlen = new int();
             byte[] buff = new byte[Focas1.MAX_PROGNAME * 4];
-            Int16 ret = Focas1.cnc_dirlib((ushort)SettingsManager.Session.Handle, 1, buff);
+            Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 1, buff);
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
                 if (BitConverter.ToInt32(buff, 0) > 2147483647)
@@ -491,7 +491,7 @@ namespace fanuc采集
             //内存中节目占用空间
             int wlen = new int();
             byte[] buff = new byte[Focas1.MAX_PROGNAME * 4];
-            Int16 ret = Focas1.cnc_dirlib((ushort)SettingsManager.Session.Handle, 2, buff);
+            Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 2, buff);
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
                 if (BitConverter.ToInt32(buff, 0) > 2147483647)
@@ -510,7 +510,7 @@ namespace fanuc采集
             //PMC程序号
             Focas1.IODBPMC0 PmcPara = new Focas1.IODBPMC0();
 
-            Int16 ret = Focas1.pmc_rdpmcrng((ushort)SettingsManager.Session.Handle, 2, 1, 18, 21, 8, PmcPara);
+            Int16 ret = Focas1.pmc_rdpmcrng(SettingsManager.Session.Handle, 2, 1, 18, 21, 8, PmcPara);
             if (((int)Focas1.focas_ret.EW_OK == ret))
                 return PmcPara.u.rdata[0].ToString();
             else
@@ -521,7 +521,7 @@ namespace fanuc采集
             //1表示读取正确//加工代码
             string strAddress = "";
             Focas1.DY_BLK_DATA blkdata = new Focas1.DY_BLK_DATA();
-            short ret = Focas1.cnc_get_blk_data((ushort)SettingsManager.Session.Handle, ref blkdata);
+            short ret = Focas1.cnc_get_blk_data(SettingsManager.Session.Handle, ref blkdata);
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
@@ -572,7 +572,7 @@ namespace fanuc采集
             Focas1.ODBOFS odbofs = new Focas1.ODBOFS();
             // The tool number comes from the settings and must convert to a short, or
             // Convert.ToInt16 throws.
-            ret = Focas1.cnc_rdofsr((ushort)SettingsManager.Session.Handle, Convert.ToInt16(SettingsManager.Settings.Tn), 0, odbofs);
+            ret = Focas1.cnc_rdofsr(SettingsManager.Session.Handle, Convert.ToInt16(SettingsManager.Settings.Tn), 0, odbofs);
 
             dr = odbofs.data.offset_r.data;
             zt = odbofs.data.offset_t.data;
@@ -589,7 +589,7 @@ namespace fanuc采集
 
             try
             {
-                int ret = Focas1.cnc_rdtoollife4((ushort)SettingsManager.Session.Handle, 0, (short)1, odbtlife4);
+                int ret = Focas1.cnc_rdtoollife4(SettingsManager.Session.Handle, 0, 1, odbtlife4);
                 if (ret == (short)Focas1.focas_ret.EW_OK)
                 {
                     // Only dpsl carries data: the life value plus the count. dph, dpzh and smjs
@@ -651,7 +651,7 @@ namespace fanuc采集
             buff = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Focas1.ODBALMMSG2)) * number);
             try
             {
-                short re = Focas1.cnc_rdalmmsg2((ushort)SettingsManager.Session.Handle, (short)-1, out number, out num_read, buff);
+                short re = Focas1.cnc_rdalmmsg2(SettingsManager.Session.Handle, -1, out number, out num_read, buff);
                 if ((int)Focas1.focas_ret.EW_OK == re)
                 {
                     if (number > 0)
