@@ -22,15 +22,11 @@ namespace fanuc采集
             Remote
         }
 
-        //PMC读写
-        static private Focas1.IODBPMC0 iodbpmco = new Focas1.IODBPMC0();
-
         //读取主轴转速
         public string ReadSpindleSpeed()
         {
             int ret;
             short s_speed1, s_speed2;
-            string strFeed;
 
             Focas1.ODBSPEED odbspeed = new Focas1.ODBSPEED();
             // Two meter reads share one ODBSPEED, so the fields come from whichever call wrote
@@ -40,20 +36,18 @@ namespace fanuc采集
             // Success is judged on the second read alone. Failure returns "E", while GetSpload and
             // GetFeedSpeed return "0" instead.
             if ((short)Focas1.focas_ret.EW_OK == ret)
-                    strFeed = odbspeed.acts.data.ToString();
+                    return odbspeed.acts.data.ToString();
             else
             {
                 return "E";
             }
-            return strFeed;
         }
 
       
         public string GetSpload()
         {
             //读主轴负载
-            Focas1.ODBSPN spnload;
-            spnload = new Focas1.ODBSPN();
+            Focas1.ODBSPN spnload = new Focas1.ODBSPN();
             short ret = Focas1.cnc_rdspload(SettingsManager.Session.Handle, 1, spnload);
             if ((short)Focas1.focas_ret.EW_OK == ret)
                 return spnload.data[0].ToString();
@@ -69,8 +63,7 @@ namespace fanuc采集
             //零件件数
 
             Focas1.ODBA_DATA1 odbData = new Focas1.ODBA_DATA1();
-            short re = new short();
-            re = Focas1.cnc_rdparam(SettingsManager.Session.Handle, 6711, 0, 4, odbData);
+            short re = Focas1.cnc_rdparam(SettingsManager.Session.Handle, 6711, 0, 4, odbData);
 
 
             Focas1.IODBPMC0 PmcPara = new Focas1.IODBPMC0();
@@ -79,10 +72,6 @@ namespace fanuc采集
             re = Focas1.pmc_rdpmcrng(SettingsManager.Session.Handle, 2, 1, 18, 21, 8, PmcPara);
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
-                string jstemp1 = Convert.ToInt32(PmcPara.u.cdata[0]).ToString();
-                string jstemp2 = Convert.ToInt32(PmcPara.u.cdata[1]).ToString();
-                string jstemp3 = Convert.ToInt32(PmcPara.u.cdata[2]).ToString();
-                string jstemp4 = Convert.ToInt32(PmcPara.u.cdata[3]).ToString();
                 // A zero parameter value gives "0" even when the PMC read succeeded, so the count
                 // is reported only while that parameter is set.
                 if ((odbData.prm_val == null) || (odbData.prm_val == 0))
@@ -93,8 +82,8 @@ namespace fanuc采集
                 {
                     // The four PMC bytes are joined high byte first, so bytes 0, 0, 1, 2 give
                     // 1*256 + 2 = 258.
-                    return ((Convert.ToInt32(jstemp4) + Convert.ToInt32(jstemp3) * 256 + Convert.ToInt32(jstemp2) * 65536
-                                     + Convert.ToInt32(jstemp1) * 16777216).ToString());
+                    return ((PmcPara.u.cdata[3] + PmcPara.u.cdata[2] * 256 + PmcPara.u.cdata[1] * 65536
+                                     + PmcPara.u.cdata[0] * 16777216).ToString());
                 }
             }
             else
@@ -106,8 +95,7 @@ namespace fanuc采集
         {
             //零件总数
             Focas1.ODBA_DATA1 odbData = new Focas1.ODBA_DATA1();
-            short re = new short();
-            re = Focas1.cnc_rdparam(SettingsManager.Session.Handle, 6711, 0, 4, odbData);
+            Focas1.cnc_rdparam(SettingsManager.Session.Handle, 6711, 0, 4, odbData);
             // Returns the parameter value whether or not the read succeeded.
             return odbData.prm_val.ToString();
         }
@@ -153,17 +141,14 @@ namespace fanuc采集
 
             int ret;
             short s_speed1;
-            string strFeedrate;
 
             Focas1.ODBSPEED odbspeed = new Focas1.ODBSPEED();
             ret = Focas1.cnc_rdspmeter(SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
-                strFeedrate = odbspeed.actf.data.ToString();
+                return odbspeed.actf.data.ToString();
             else
                 return "E";
-
-            return strFeedrate;
 
 
 
@@ -232,10 +217,9 @@ namespace fanuc采集
         {
             //税单时间
             Focas1.ODBTIME odbTime = new Focas1.ODBTIME();
-            short re = new short();
             // Timer type 7 here. GetRunningTime uses 5, GetQXTime 6 and GetCycleTime 4, and all
             // four share the same conversion.
-            re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 7, odbTime);
+            short re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 7, odbTime);
 
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
@@ -264,8 +248,7 @@ namespace fanuc采集
         {
             //运行时间
             Focas1.ODBTIME odbTime = new Focas1.ODBTIME();
-            short re = new short();
-            re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 5, odbTime);
+            short re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 5, odbTime);
 
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
@@ -289,8 +272,7 @@ namespace fanuc采集
         {
             //切削时间
             Focas1.ODBTIME odbTime = new Focas1.ODBTIME();
-            short re = new short();
-            re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 6, odbTime);
+            short re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 6, odbTime);
             {
                 if ((short)Focas1.focas_ret.EW_OK == re)
                 {
@@ -315,8 +297,7 @@ namespace fanuc采集
         {
             //循环时间
             Focas1.ODBTIME odbTime = new Focas1.ODBTIME();
-            short re = new short();
-            re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 4, odbTime);
+            short re = Focas1.cnc_rdtimer(SettingsManager.Session.Handle, 4, odbTime);
             {
                 if ((short)Focas1.focas_ret.EW_OK == re)
                 {
@@ -365,15 +346,13 @@ namespace fanuc采集
 
         public string GetRegPrg(out string unreg_prg, out string unused_mem, out string used_mem)
         {
-            int wlen = new int();
+            int wlen;
             unreg_prg = "0";
             unused_mem = "0";
             used_mem = "0";
             // Each query gets its own zeroed buffer, sized from MAX_PROGNAME, so a value left from
             // an earlier query cannot carry over.
             byte[] buff = new byte[Focas1.MAX_PROGNAME * 4];
-
-            Focas1.ODBDIR dir = new Focas1.ODBDIR();
 
             //内存中节目剩余空间
             Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 0, buff);
@@ -452,7 +431,7 @@ namespace fanuc采集
         public string GetCanUsePrg()
         {
             //内存中节目剩余空间
-            int wlen = new int();
+            int wlen;
             byte[] buff = new byte[Focas1.MAX_PROGNAME * 4];
             // Query 1 is the same one GetRegPrg uses for unused_mem, so this method and
             // GetUnUsedMes return the same value.
@@ -471,7 +450,7 @@ namespace fanuc采集
         public string GetUnUsedMes()
         {
             //内存中节目剩余空间
-            int wlen = new int();
+            int wlen;
             byte[] buff = new byte[Focas1.MAX_PROGNAME * 4];
             Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 1, buff);
             if ((short)Focas1.focas_ret.EW_OK == ret)
@@ -489,7 +468,7 @@ namespace fanuc采集
         public string GetUsedMes()
         {
             //内存中节目占用空间
-            int wlen = new int();
+            int wlen;
             byte[] buff = new byte[Focas1.MAX_PROGNAME * 4];
             Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 2, buff);
             if ((short)Focas1.focas_ret.EW_OK == ret)
@@ -565,21 +544,17 @@ namespace fanuc采集
         {
             double dr;
             double zt;
-            int ret;
-            string kk;
 
 
             Focas1.ODBOFS odbofs = new Focas1.ODBOFS();
             // The tool number comes from the settings and must convert to a short, or
             // Convert.ToInt16 throws.
-            ret = Focas1.cnc_rdofsr(SettingsManager.Session.Handle, Convert.ToInt16(SettingsManager.Settings.Tn), 0, odbofs);
+            Focas1.cnc_rdofsr(SettingsManager.Session.Handle, Convert.ToInt16(SettingsManager.Settings.Tn), 0, odbofs);
 
             dr = odbofs.data.offset_r.data;
             zt = odbofs.data.offset_t.data;
             // The two offset values are added together and returned as one number in text form.
-            kk = Convert.ToString(dr + zt);
-
-            return kk;
+            return Convert.ToString(dr + zt);
 
         }
         public void Get_tool_life(out string dpsl, out string dph, out string dpzh, out string smjs)
@@ -644,7 +619,7 @@ namespace fanuc采集
             // 报警
             Focas1.ODBALMMSG2 msg;
             IntPtr buff;
-            Int16 number = 5, num_read, length = 0;
+            Int16 number = 5, num_read;
             string rtn = "0";
             // The unmanaged buffer holds five ODBALMMSG2 records. The finally block frees it even
             // if the read or marshalling throws.
@@ -656,7 +631,6 @@ namespace fanuc采集
                 {
                     if (number > 0)
                     {
-                        length = (Int16)(Marshal.SizeOf(typeof(Focas1.ODBALMMSG2)) * 5);
                         // Walks only the records the controller reported, stepping one struct size
                         // per record through the buffer.
                         for (Int16 i = 0; i < num_read; i++)
@@ -673,8 +647,7 @@ namespace fanuc采集
                 }
                 else
                 {
-                    rtn = "E";
-                    return rtn;
+                    return "E";
                 }
             }
             finally

@@ -81,10 +81,6 @@ public partial class Focas1
         public int msec = 0;
     }
 
-    public class ODBDIR
-    {
-    }
-
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public class ODBSEQ
     {
