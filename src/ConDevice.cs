@@ -359,23 +359,23 @@ namespace fanuc采集
 
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
-                if (BitConverter.ToInt32(buff, 0) > 2147483647)
-                    wlen = BitConverter.ToInt32(buff, 0) + 2147483647;
+                if (BitConverter.ToInt32(buff, 0) > int.MaxValue)
+                    wlen = BitConverter.ToInt32(buff, 0) + int.MaxValue;
                 else
                     wlen = BitConverter.ToInt32(buff, 0);
                 unreg_prg = wlen.ToString();
                 buff = new byte[Focas1.MAX_PROGNAME * 4];
                 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 1, buff);
-                if (BitConverter.ToInt32(buff, 0) > 2147483647)
-                    wlen = BitConverter.ToInt32(buff, 0) + 2147483647;
+                if (BitConverter.ToInt32(buff, 0) > int.MaxValue)
+                    wlen = BitConverter.ToInt32(buff, 0) + int.MaxValue;
                 else
                     wlen = BitConverter.ToInt32(buff, 0);
                 unused_mem = wlen.ToString();
 
                 buff = new byte[Focas1.MAX_PROGNAME * 4];
                 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 2, buff);
-                if (BitConverter.ToInt32(buff, 0) > 2147483647)
-                    wlen = BitConverter.ToInt32(buff, 0) + 2147483647;
+                if (BitConverter.ToInt32(buff, 0) > int.MaxValue)
+                    wlen = BitConverter.ToInt32(buff, 0) + int.MaxValue;
                 else
                     wlen = BitConverter.ToInt32(buff, 0);
                 used_mem = wlen.ToString();
@@ -438,8 +438,8 @@ namespace fanuc采集
             Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 1, buff);
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
-                if (BitConverter.ToInt32(buff, 0) > 2147483647)
-                    wlen = BitConverter.ToInt32(buff, 0) + 2147483647;
+                if (BitConverter.ToInt32(buff, 0) > int.MaxValue)
+                    wlen = BitConverter.ToInt32(buff, 0) + int.MaxValue;
                 else
                     wlen = BitConverter.ToInt32(buff, 0);
                 return wlen.ToString();
@@ -455,8 +455,8 @@ namespace fanuc采集
             Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 1, buff);
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
-                if (BitConverter.ToInt32(buff, 0) > 2147483647)
-                    wlen = BitConverter.ToInt32(buff, 0) + 2147483647;
+                if (BitConverter.ToInt32(buff, 0) > int.MaxValue)
+                    wlen = BitConverter.ToInt32(buff, 0) + int.MaxValue;
                 else
                     wlen = BitConverter.ToInt32(buff, 0);
 
@@ -473,8 +473,8 @@ namespace fanuc采集
             Int16 ret = Focas1.cnc_dirlib(SettingsManager.Session.Handle, 2, buff);
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
-                if (BitConverter.ToInt32(buff, 0) > 2147483647)
-                    wlen = BitConverter.ToInt32(buff, 0) + 2147483647;
+                if (BitConverter.ToInt32(buff, 0) > int.MaxValue)
+                    wlen = BitConverter.ToInt32(buff, 0) + int.MaxValue;
                 else
                     wlen = BitConverter.ToInt32(buff, 0);
 
