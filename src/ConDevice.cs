@@ -101,34 +101,34 @@ namespace fanuc采集
         }
         public string GetSploadRatio()
         {
-            double spspee;
-            double spspeeds;
+            double spload;
+            double spspeed;
             short s_speed1;
             int ret;
             int rate;
 
             Focas1.ODBSPEED odbspeed = new Focas1.ODBSPEED();
             ret = Focas1.cnc_rdspmeter(SettingsManager.Session.Handle, 0, out s_speed1, odbspeed);
-            spspeeds = odbspeed.acts.data;
+            spspeed = odbspeed.acts.data;
 
             Focas1.ODBSPEED cmd_spd = new Focas1.ODBSPEED();//ByVal アドレス
             Focas1.ODBSPN data_spd = new Focas1.ODBSPN();
 
             ret = Focas1.cnc_rdspeed(SettingsManager.Session.Handle, 0, cmd_spd);//ByVal アドレス
             ret = Focas1.cnc_rdspload(SettingsManager.Session.Handle, 1, data_spd);//ByVal アドレス
-            spspee = data_spd.data[0];
+            spload = data_spd.data[0];
 
             // Only the result of the last call decides between a ratio and "E".
             if ((short)Focas1.focas_ret.EW_OK == ret)
             {
                 // Both values must be nonzero. A zero divisor gives infinity or NaN, and
                 // Convert.ToInt32 would throw on those.
-                if ((spspeeds == 0) || (spspee == 0))
+                if ((spspeed == 0) || (spload == 0))
                 {
                     return "0";
                 }
                 // Load as a percentage of the meter value, rounded: 30 / 120 * 100 gives 25.
-                rate = Convert.ToInt32((spspee / spspeeds) * 100);
+                rate = Convert.ToInt32((spload / spspeed) * 100);
                 return rate.ToString();
 
             }
@@ -215,7 +215,7 @@ namespace fanuc采集
         }
         public string GetSdTime()
         {
-            //税单时间
+            //上电时间
             Focas1.ODBTIME odbTime = new Focas1.ODBTIME();
             // Timer type 7 here. GetRunningTime uses 5, GetQXTime 6 and GetCycleTime 4, and all
             // four share the same conversion.
@@ -227,7 +227,7 @@ namespace fanuc采集
                     return "0";
                 else if (odbTime.minute == 0)
                 {
-                    return "0"; ;
+                    return "0";
                 }
                 else
                 {
@@ -238,7 +238,7 @@ namespace fanuc采集
             }
             else
             {
-                return "0"; ;
+                return "0";
             }
 
 
@@ -256,7 +256,7 @@ namespace fanuc采集
                     return "0";
                 else if (odbTime.minute == 0)
                 {
-                    return "0"; ;
+                    return "0";
                 }
                 else
                 {
@@ -265,7 +265,7 @@ namespace fanuc采集
             }
             else
             {
-                return "0"; ;
+                return "0";
             }
         }
         public string GetQXTime()
@@ -280,7 +280,7 @@ namespace fanuc采集
                         return "0";
                     else if (odbTime.minute == 0)
                     {
-                        return "0"; ;
+                        return "0";
                     }
                     else
                     {
@@ -305,7 +305,7 @@ namespace fanuc采集
                         return "0";
                     else if (odbTime.minute == 0)
                     {
-                        return "0"; ;
+                        return "0";
                     }
                     else
                     {
@@ -321,7 +321,7 @@ namespace fanuc采集
         public void GetStateInfo(out string Macmode, out string Runstatus)
         {
 
-            //(1)读取状态信息
+            //读取状态信息
             Focas1.ODBST Odbst = new Focas1.ODBST();
 
             int Ret = Focas1.cnc_statinfo(SettingsManager.Session.Handle, Odbst);
@@ -506,7 +506,7 @@ namespace fanuc采集
             {
                 // The text starts with the block header fields run together, then adds one item
                 // per data entry.
-                strAddress = Convert.ToString(blkdata.head.name) + Convert.ToString(blkdata.head.nc_num) + Convert.ToString(blkdata.head.ctl_num); ;
+                strAddress = Convert.ToString(blkdata.head.name) + Convert.ToString(blkdata.head.nc_num) + Convert.ToString(blkdata.head.ctl_num);
                 for (short i = 0; i < blkdata.buff_num; i++)
                 {
                     // Types 1 and 3 add an address and a value, type 2 adds a code type, type 4
