@@ -1,7 +1,4 @@
 using System.Runtime.InteropServices;
-using System.Net.NetworkInformation;
-using System.Windows.Forms;
-using System.IO.Ports;
 
 public partial class Focas1
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using static fanuc采集.Form1;
 
 namespace fanuc采集
 {
@@ -226,11 +225,11 @@ namespace fanuc采集
 
 
         /// <summary>
-        /// The value of ob's field named data; null when ob has no such field.
+        /// The value of ob's field named name; null when ob has no such field.
         /// </summary>
-        public object getfield(object ob, string data)
+        public object getfield(object ob, string name)
         {
-            FieldInfo field = ob.GetType().GetField(data);
+            FieldInfo field = ob.GetType().GetField(name);
             return field == null ? null : field.GetValue(ob);
         }
 
