@@ -74,7 +74,7 @@ namespace fanuc采集
             {
                 // A zero parameter value gives "0" even when the PMC read succeeded, so the count
                 // is reported only while that parameter is set.
-                if ((odbData.prm_val == null) || (odbData.prm_val == 0))
+                if (odbData.prm_val == 0)
                 {
                     return "0";
                 }
@@ -223,9 +223,7 @@ namespace fanuc采集
 
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
-                if (odbTime.minute.ToString() == null)
-                    return "0";
-                else if (odbTime.minute == 0)
+                if (odbTime.minute == 0)
                 {
                     return "0";
                 }
@@ -252,9 +250,7 @@ namespace fanuc采集
 
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
-                if (odbTime.minute.ToString() == null)
-                    return "0";
-                else if (odbTime.minute == 0)
+                if (odbTime.minute == 0)
                 {
                     return "0";
                 }
@@ -276,9 +272,7 @@ namespace fanuc采集
             {
                 if ((short)Focas1.focas_ret.EW_OK == re)
                 {
-                    if (odbTime.minute.ToString() == null)
-                        return "0";
-                    else if (odbTime.minute == 0)
+                    if (odbTime.minute == 0)
                     {
                         return "0";
                     }
@@ -301,9 +295,7 @@ namespace fanuc采集
             {
                 if ((short)Focas1.focas_ret.EW_OK == re)
                 {
-                    if (odbTime.minute.ToString() == null)
-                        return "0";
-                    else if (odbTime.minute == 0)
+                    if (odbTime.minute == 0)
                     {
                         return "0";
                     }
