@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using System.Windows.Forms;
-
 namespace fanuc采集
 {
     public class ConDevice
