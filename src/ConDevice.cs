@@ -61,13 +61,13 @@ namespace fanuc采集
             //零件件数
 
             Focas1.ODBA_DATA1 odbData = new Focas1.ODBA_DATA1();
-            short re = Focas1.cnc_rdparam(SettingsManager.Session.Handle, 6711, 0, 4, odbData);
+            Focas1.cnc_rdparam(SettingsManager.Session.Handle, 6711, 0, 4, odbData);
 
 
             Focas1.IODBPMC0 PmcPara = new Focas1.IODBPMC0();
             // This reads the same PMC range as GetPmcProgramNumber, but here it is taken as four
             // separate bytes rather than as a real value.
-            re = Focas1.pmc_rdpmcrng(SettingsManager.Session.Handle, 2, 1, 18, 21, 8, PmcPara);
+            short re = Focas1.pmc_rdpmcrng(SettingsManager.Session.Handle, 2, 1, 18, 21, 8, PmcPara);
             if ((short)Focas1.focas_ret.EW_OK == re)
             {
                 // A zero parameter value gives "0" even when the PMC read succeeded, so the count
